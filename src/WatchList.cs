@@ -34,7 +34,7 @@ namespace ZalleDor
                         var rec = new VariablesWatchListRecords();
                         List<string> data = StringFunctions.ParseCommaDelimitedData(line);
                         rec.Call = data[0];
-                        rec.Description = data[1];
+                        rec.Description = data.Count > 1 ? data[1] : "";
                         WatchListRecords.WatchlistRecords.Add(rec);
                     }
                 }
