@@ -28,8 +28,8 @@ namespace ZalleDor
                 WatchListRecords.WatchlistRecords.Clear();
                 if (ApplicationPath.FileExists(wpth))
                 {
-                    var rrq = FileFunctions.ReadAsciiFile(wpth, true);
-                    foreach(var line in rrq)
+                    var lines = FileFunctions.ReadAsciiFile(wpth, true);
+                    foreach(var line in lines)
                     {
                         var rec = new VariablesWatchListRecords();
                         List<string> data = StringFunctions.ParseCommaDelimitedData(line);
